@@ -9,7 +9,7 @@ using UnityEngine.UI;
 public class PracticeLevels : MonoBehaviour 
 {
 	public AudioClip click;
-	private GameObject ausioSource;
+	private GameObject audioSource;
 
 	public GameObject Loading;
 	public GameObject Buttons;
@@ -34,7 +34,7 @@ public class PracticeLevels : MonoBehaviour
 		Time.timeScale=1;
 		// Needs an object named "Click" with an AudioSource in the scene; without it every button
 		// handler throws before loading.
-		ausioSource=GameObject.Find ("Click");
+		audioSource=GameObject.Find ("Click");
 		// Cleared on entry so a stale choice from an earlier visit is not carried into Gameplay.
 		levelNo=0;
 	}
@@ -149,7 +149,7 @@ public class PracticeLevels : MonoBehaviour
 
 	public void level1()
 	{
-		ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+		audioSource.GetComponent<AudioSource>().PlayOneShot(click);
 		Loading.SetActive(true);
 		// levelNo is set after the coroutine starts, but the coroutine only loads the scene 4
 		// seconds later, so the value is in place well before Gameplay reads it.
@@ -161,7 +161,7 @@ public class PracticeLevels : MonoBehaviour
 	
 	public void level2()
 	{
-		ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+		audioSource.GetComponent<AudioSource>().PlayOneShot(click);
 		Loading.SetActive(true);
 		StartCoroutine("levelLoad");
 		levelNo=2;
@@ -170,7 +170,7 @@ public class PracticeLevels : MonoBehaviour
 	
 	public void level3()
 	{
-		ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+		audioSource.GetComponent<AudioSource>().PlayOneShot(click);
 		Loading.SetActive(true);
 		StartCoroutine("levelLoad");
 		levelNo=3;
@@ -179,7 +179,7 @@ public class PracticeLevels : MonoBehaviour
 	
 	public void level4()
 	{
-		ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+		audioSource.GetComponent<AudioSource>().PlayOneShot(click);
 		Loading.SetActive(true);
 		StartCoroutine("levelLoad");
 		levelNo=4;
@@ -188,7 +188,7 @@ public class PracticeLevels : MonoBehaviour
 	
 	public void level5()
 	{
-		ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+		audioSource.GetComponent<AudioSource>().PlayOneShot(click);
 		Loading.SetActive(true);
 		// Levels 5, 7 and 9 also hide the Buttons object during loading; the other levels leave it
 		// shown.
@@ -200,7 +200,7 @@ public class PracticeLevels : MonoBehaviour
 
 	public void level6()
 	{
-		ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+		audioSource.GetComponent<AudioSource>().PlayOneShot(click);
 		Loading.SetActive(true);
 		StartCoroutine("levelLoad");
 		levelNo=6;
@@ -209,7 +209,7 @@ public class PracticeLevels : MonoBehaviour
 	
 	public void level7()
 	{
-		ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+		audioSource.GetComponent<AudioSource>().PlayOneShot(click);
 		Loading.SetActive(true);
 		Buttons.SetActive(false);
 		StartCoroutine("levelLoad");
@@ -219,7 +219,7 @@ public class PracticeLevels : MonoBehaviour
 	
 	public void level8()
 	{
-		ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+		audioSource.GetComponent<AudioSource>().PlayOneShot(click);
 		Loading.SetActive(true);
 		StartCoroutine("levelLoad");
 		levelNo=8;
@@ -228,7 +228,7 @@ public class PracticeLevels : MonoBehaviour
 	
 	public void level9()
 	{
-		ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+		audioSource.GetComponent<AudioSource>().PlayOneShot(click);
 		Loading.SetActive(true);
 		Buttons.SetActive(false);
 		StartCoroutine("levelLoad");
@@ -238,7 +238,7 @@ public class PracticeLevels : MonoBehaviour
 	
 	public void level10()
 	{
-		ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+		audioSource.GetComponent<AudioSource>().PlayOneShot(click);
 		Loading.SetActive(true);
 		StartCoroutine("levelLoad");
 		levelNo=10;
@@ -247,7 +247,7 @@ public class PracticeLevels : MonoBehaviour
 	
 	public void level11()
 	{
-		ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+		audioSource.GetComponent<AudioSource>().PlayOneShot(click);
 		Loading.SetActive(true);
 		StartCoroutine("levelLoad");
 		levelNo=11;
@@ -256,7 +256,7 @@ public class PracticeLevels : MonoBehaviour
 
 	public void level12()
 	{
-		ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+		audioSource.GetComponent<AudioSource>().PlayOneShot(click);
 		Loading.SetActive(true);
 		StartCoroutine("levelLoad");
 		levelNo=12;
@@ -265,7 +265,7 @@ public class PracticeLevels : MonoBehaviour
 	
 	public void level13()
 	{
-		ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+		audioSource.GetComponent<AudioSource>().PlayOneShot(click);
 		Loading.SetActive(true);
 		StartCoroutine("levelLoad");
 		levelNo=13;
@@ -274,7 +274,7 @@ public class PracticeLevels : MonoBehaviour
 	
 	public void level14()
 	{
-		ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+		audioSource.GetComponent<AudioSource>().PlayOneShot(click);
 		Loading.SetActive(true);
 		StartCoroutine("levelLoad");
 		levelNo=14;
@@ -283,7 +283,7 @@ public class PracticeLevels : MonoBehaviour
 	
 	public void level15()
 	{
-		ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+		audioSource.GetComponent<AudioSource>().PlayOneShot(click);
 		Loading.SetActive(true);
 		StartCoroutine("levelLoad");
 		levelNo=15;
@@ -292,7 +292,7 @@ public class PracticeLevels : MonoBehaviour
 	
 	public void level16()
 	{
-		ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+		audioSource.GetComponent<AudioSource>().PlayOneShot(click);
 		Loading.SetActive(true);
 		StartCoroutine("levelLoad");
 		levelNo=16;
@@ -301,7 +301,7 @@ public class PracticeLevels : MonoBehaviour
 	
 	public void level17()
 	{
-		ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+		audioSource.GetComponent<AudioSource>().PlayOneShot(click);
 		Loading.SetActive(true);
 		StartCoroutine("levelLoad");
 		levelNo=17;
@@ -310,7 +310,7 @@ public class PracticeLevels : MonoBehaviour
 	
 	public void level18()
 	{
-		ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+		audioSource.GetComponent<AudioSource>().PlayOneShot(click);
 		Loading.SetActive(true);
 		StartCoroutine("levelLoad");
 		levelNo=18;
@@ -319,7 +319,7 @@ public class PracticeLevels : MonoBehaviour
 	
 	public void level19()
 	{
-		ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+		audioSource.GetComponent<AudioSource>().PlayOneShot(click);
 		Loading.SetActive(true);
 		StartCoroutine("levelLoad");
 		levelNo=19;
@@ -328,7 +328,7 @@ public class PracticeLevels : MonoBehaviour
 
 	public void level20()
 	{
-		ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+		audioSource.GetComponent<AudioSource>().PlayOneShot(click);
 		Loading.SetActive(true);
 		StartCoroutine("levelLoad");
 		levelNo=20;
@@ -337,7 +337,7 @@ public class PracticeLevels : MonoBehaviour
 	
 	public void level21()
 	{
-		ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+		audioSource.GetComponent<AudioSource>().PlayOneShot(click);
 		Loading.SetActive(true);
 		StartCoroutine("levelLoad");
 		levelNo=21;
@@ -346,7 +346,7 @@ public class PracticeLevels : MonoBehaviour
 	
 	public void level22()
 	{
-		ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+		audioSource.GetComponent<AudioSource>().PlayOneShot(click);
 		Loading.SetActive(true);
 		StartCoroutine("levelLoad");
 		levelNo=22;
@@ -355,7 +355,7 @@ public class PracticeLevels : MonoBehaviour
 	
 	public void level23()
 	{
-		ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+		audioSource.GetComponent<AudioSource>().PlayOneShot(click);
 		Loading.SetActive(true);
 		StartCoroutine("levelLoad");
 		levelNo=23;
@@ -364,7 +364,7 @@ public class PracticeLevels : MonoBehaviour
 
 	public void level24()
 	{
-		ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+		audioSource.GetComponent<AudioSource>().PlayOneShot(click);
 		Loading.SetActive(true);
 		StartCoroutine("levelLoad");
 		levelNo=24;
@@ -373,7 +373,7 @@ public class PracticeLevels : MonoBehaviour
 
 	public void level25()
 	{
-		ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+		audioSource.GetComponent<AudioSource>().PlayOneShot(click);
 		Loading.SetActive(true);
 		StartCoroutine("levelLoad");
 		levelNo=25;
@@ -390,7 +390,7 @@ public class PracticeLevels : MonoBehaviour
 	/// </summary>
 	public void back()
 	{
-		ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+		audioSource.GetComponent<AudioSource>().PlayOneShot(click);
 		Loading.SetActive(true);
 		// Delay is in scaled time, so the MainMenu load is held back while timeScale is 0.
 		Invoke("Load_Level",3.0f);
