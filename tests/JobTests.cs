@@ -1,4 +1,4 @@
-// One test a job of ../shared/JOBS.md, through the screen as the example host builds and starts it.
+// One test a job of the level-select screen, through the screen as the example host builds and starts it.
 using System;
 using System.IO;
 using UnityEngine;
